@@ -45,28 +45,33 @@ namespace ResourceMgrSA
                 string fileName = Path.GetDirectoryName(CSCommon.SystemUtilities.GetExePath()) + @"\ResourceMgrConfig.xml";
                 if (File.Exists(fileName))
                 {
-                    XmlTextReader reader = new XmlTextReader(fileName);
-                    // Without a resolver, external DTD or entity references in the config file are
-                    // not fetched.
-                    reader.XmlResolver = null;
-                    // If no Culture element is found, the current culture is re-applied unchanged.
-                    string cultureStr = Thread.CurrentThread.CurrentCulture.ToString();
-
-                    while (reader.Read())
+                    using (XmlTextReader reader = new XmlTextReader(fileName))
                     {
-                        // The first match is the start tag; the extra Read moves to its text
-                        // content.
-                        if (reader.Name.Equals("Culture", StringComparison.OrdinalIgnoreCase))
+                        // Without a resolver, external DTD or entity references in the config file are
+                        // not fetched.
+                        reader.XmlResolver = null;
+                        // If no Culture element is found, the culture is left unchanged.
+                        string cultureStr = null;
+
+                        while (reader.Read())
                         {
-                            reader.Read();
-                            cultureStr = reader.Value.ToString();
-                            break;
+                            // The first match is the start tag; the extra Read moves to its text
+                            // content.
+                            if (reader.Name.Equals("Culture", StringComparison.OrdinalIgnoreCase))
+                            {
+                                reader.Read();
+                                cultureStr = reader.Value.ToString();
+                                break;
+                            }
+                        }
+                        reader.Close();
+                        //reset the culture
+                        if (cultureStr != null)
+                        {
+                            Thread.CurrentThread.CurrentUICulture = new CultureInfo(cultureStr);
+                            Thread.CurrentThread.CurrentCulture = new CultureInfo(cultureStr);
                         }
                     }
-                    reader.Close();
-                    //reset the culture
-                    Thread.CurrentThread.CurrentUICulture = new CultureInfo(cultureStr);
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo(cultureStr);
                 }
             }
             catch
