@@ -60,7 +60,7 @@ namespace ResourceMgrSA
                             if (reader.Name.Equals("Culture", StringComparison.OrdinalIgnoreCase))
                             {
                                 reader.Read();
-                                cultureStr = reader.Value.ToString();
+                                cultureStr = reader.Value;
                                 break;
                             }
                         }
